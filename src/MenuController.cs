@@ -92,10 +92,11 @@ public class MenuController : MonoBehaviour
 		int number = int.Parse (UIButton.current.name);
 		Debug.Log ("Current level >>" + number);
 		
-		// A level above the stored unlock count is ignored. Nothing loads here; only
-		// "Currentlevel" is saved.
+		// A level above the stored unlock count is ignored. Nothing loads here; an accepted level
+		// is saved as "Currentlevel" and the bus panel is shown.
 		if (number <= PlayerPrefs.GetInt ("levelLocked")) {
 			PlayerPrefs.SetInt ("Currentlevel", number);
+			busselection_panel.SetActive (true);
 		}
 	}
 	
