@@ -67,9 +67,10 @@ public class iTween : MonoBehaviour
 			from = scale ? transform.localScale : transform.position;
 			to = new Vector3 (Axis ("x", from.x), Axis ("y", from.y), Axis ("z", from.z));
 		}
+		// At t = 1 the tween stands exactly on its target.
 		float t = Math.Min ((elapsed - delay) / time, 1f);
 		float e = Ease ((EaseType) (args ["easetype"] ?? EaseType.linear), t);
-		Vector3 now = new Vector3 (from.x + (to.x - from.x) * e, from.y + (to.y - from.y) * e, from.z + (to.z - from.z) * e);
+		Vector3 now = t < 1f ? new Vector3 (from.x + (to.x - from.x) * e, from.y + (to.y - from.y) * e, from.z + (to.z - from.z) * e) : to;
 		if (scale) {
 			transform.localScale = now;
 		} else {
@@ -93,10 +94,9 @@ public class iTween : MonoBehaviour
 		return args.ContainsKey (key) ? Convert.ToSingle (args [key]) : current;
 	}
 
-	// Ends exactly on 1, so a tween ends exactly on its target.
 	static float Ease (EaseType type, float t)
 	{
-		if (t >= 1f || type == EaseType.linear) {
+		if (type == EaseType.linear) {
 			return t;
 		}
 		if (type == EaseType.easeOutExpo) {
