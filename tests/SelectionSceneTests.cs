@@ -39,24 +39,17 @@ public class SelectionSceneTests
 		Assert.Equal (columns, System.Array.ConvertAll (levels, o => o.transform.position.x));
 	}
 
-	[Fact]
-	public void AnOpenLevelIsSetAndLoadsTheNextScene ()
+	// Level 3 is open; level 8 is locked and changes nothing.
+	[Theory]
+	[InlineData (3, 2, true)]
+	[InlineData (8, 1, false)]
+	public void AnOpenLevelIsSetAndLoadsTheNextSceneALockedOneChangesNothing (int level, int loadedScene, bool open)
 	{
-		scene.SendMessage ("LoadNextlevel", 3);
-		Assert.Equal (3, GameManager.Instance.i_CurrentLevel);
-		Assert.Equal (2, Application.loadedLevel);
-		Assert.True (loading.activeSelf);
-		Assert.False (back.activeSelf);
-	}
-
-	[Fact]
-	public void ALockedLevelChangesNothing ()
-	{
-		scene.SendMessage ("LoadNextlevel", 8);
-		Assert.Equal (1, GameManager.Instance.i_CurrentLevel);
-		Assert.Equal (1, Application.loadedLevel);
-		Assert.False (loading.activeSelf);
-		Assert.True (back.activeSelf);
+		scene.SendMessage ("LoadNextlevel", level);
+		Assert.Equal (open ? level : 1, GameManager.Instance.i_CurrentLevel);
+		Assert.Equal (loadedScene, Application.loadedLevel);
+		Assert.Equal (open, loading.activeSelf);
+		Assert.Equal (!open, back.activeSelf);
 	}
 
 	[Fact]
