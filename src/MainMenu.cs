@@ -62,9 +62,10 @@ public class MainMenu : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// GetKey stays true every frame the key is held, so new tweens start on each of those
-		// frames. Within this class, current_Screen is set only in Start.
+		// GetKey stays true every frame the key is held; current_Screen 2 while the quit panel is
+		// shown keeps the tweens from starting again until quit_No.
 		if (Input.GetKey (KeyCode.Escape) && current_Screen == 1) {
+			current_Screen = 2;
 			
 			iTween.ScaleTo (GameObject.Find ("Quitpanel"), iTween.Hash (
 		"x", 1f,
@@ -115,6 +116,7 @@ public class MainMenu : MonoBehaviour
 	void quit_No ()
 	{
 		// The quit panel shrinks over 0.1 s while the buttons return to their entry positions.
+		current_Screen = 1;
 		iTween.ScaleTo (GameObject.Find ("Quitpanel"), iTween.Hash (
 		"x", 0f,
 		"y", 0f,

@@ -58,6 +58,9 @@ public class MainMenuTests
 		Host.Run (1.5f);
 		Assert.Equal (new [] { -5.5f, -5.5f, -5.5f }, ButtonsX ());
 		Assert.Equal (new Vector3 (1f, 1f, 1f), quitPanel.transform.localScale);
+		Input.heldKeys.Add (KeyCode.Escape);
+		Host.Run (0.25f);
+		Input.heldKeys.Clear ();
 		menu.SendMessage ("quit_No");
 		Host.Run (1.5f);
 		Assert.Equal (new Vector3 (0f, 0f, 1f), quitPanel.transform.localScale);
