@@ -16,7 +16,7 @@ public class MainMenu : MonoBehaviour
 		current_Screen = 1;
 		// Needs an object named "no" with a tk2dSprite in this scene; otherwise Find returns null
 		// and this line throws.
-		GameObject.Find ("no").GetComponent<tk2dSprite> ().SortingOrder = (1);
+		GameObject.Find ("no").GetComponent<tk2dSprite> ().SortingOrder = 1;
 
 		// Delays of 0.25, 0.5 and 0.75 bring Play, Rate and Fun in one after another. quit_No uses
 		// the same targets and delays, so change both together.
