@@ -5,8 +5,8 @@ public class gameoverTrigger : MonoBehaviour
 	void OnTriggerEnter(Collider hit)
 	{
 	}
-	void OnTriggerExit(Collider hit1){
-		if (hit1.tag == "box") {
+	void OnTriggerExit(Collider hit){
+		if (hit.tag == "box") {
 			Debug.Log("555");
 			// Found by name on every exit; throws if "GamePlay" is missing.
 			GameObject.Find("GamePlay").GetComponent<GameController>().ShowGameOverDialog();
